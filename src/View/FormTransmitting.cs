@@ -58,8 +58,6 @@ namespace CholesterolInformationManager.View
             this.cancelButton.Size = new Size(75, 23);
             this.cancelButton.Text = "Cancel";
             this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
-            this.AutoScaleDimensions = new SizeF(7F, 14F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(324, 103);
             this.ControlBox = false;
             this.Controls.Add(this.messageLabel);

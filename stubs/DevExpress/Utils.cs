@@ -176,6 +176,7 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.LookAndFeel
 {
+    using System;
     using System.ComponentModel;
 
     public class UserLookAndFeel
@@ -184,10 +185,22 @@ namespace DevExpress.LookAndFeel
 
         private string skinName = "DevExpress Style";
 
+        public event EventHandler StyleChanged;
+
         public string SkinName
         {
             get { return skinName; }
-            set { skinName = value; }
+            set
+            {
+                if (skinName != value)
+                {
+                    skinName = value;
+                    if (StyleChanged != null)
+                    {
+                        StyleChanged(this, EventArgs.Empty);
+                    }
+                }
+            }
         }
     }
 

@@ -187,6 +187,7 @@ namespace DevExpress.XtraBars.Helpers
                     UserLookAndFeel.Default.SkinName = (string)gallery.Gallery.SelectedItem;
                 }
             };
+            UserLookAndFeel.Default.StyleChanged += delegate { gallery.Gallery.SelectedItem = UserLookAndFeel.Default.SkinName; };
         }
     }
 }

@@ -50,6 +50,7 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             appearance = new AppearanceObject(this);
+            AutoSize = true;
         }
 
         public AppearanceObject Appearance

@@ -1,0 +1,34 @@
+/*
+ * Part of the meter stand-in. Mono's SerialPort.Open sets the DTR and RTS lines through the
+ * modem-control ioctls, which a pseudo-terminal refuses with ENOTTY. Loaded into the program with
+ * LD_PRELOAD, this lets those four succeed on a terminal; every other call goes to the real ioctl.
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+#include <unistd.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, void *);
+    va_list args;
+    void *arg;
+    int result;
+
+    va_start(args, request);
+    arg = va_arg(args, void *);
+    va_end(args);
+    if (real_ioctl == NULL)
+        real_ioctl = (int (*)(int, unsigned long, void *))dlsym(RTLD_NEXT, "ioctl");
+
+    result = real_ioctl(fd, request, arg);
+    if (result == -1 && errno == ENOTTY && isatty(fd) &&
+        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET)
+            *(int *)arg = 0;
+        return 0;
+    }
+    return result;
+}
