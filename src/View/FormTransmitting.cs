@@ -58,7 +58,7 @@ namespace CholesterolInformationManager.View
             this.cancelButton.Size = new Size(75, 23);
             this.cancelButton.Text = "Cancel";
             this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
-            this.ClientSize = new Size(324, 103);
+            this.ClientSize = new Size(324, 124);
             this.ControlBox = false;
             this.Controls.Add(this.messageLabel);
             this.Controls.Add(this.cancelButton);
