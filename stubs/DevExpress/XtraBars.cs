@@ -17,15 +17,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : System.EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-
-        public BarItemLink Link { get; private set; }
     }
 
     public class BarItem : Component
@@ -81,7 +78,7 @@ namespace DevExpress.XtraBars
         {
             if (enabled && ItemClick != null)
             {
-                ItemClick(this, new ItemClickEventArgs(this, null));
+                ItemClick(this, new ItemClickEventArgs(this));
             }
         }
     }
