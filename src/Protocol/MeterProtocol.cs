@@ -224,7 +224,7 @@ namespace CholesterolInformationManager.Protocol
                 model.Chd = text;
                 return;
             }
-            if (text.Length < 3)
+            if (text.Length < 2)
                 return;
 
             float dest = float.NaN;

@@ -79,7 +79,7 @@ namespace CholesterolInformationManager.View
             this.guideButton});
             this.ribbonControl1.LargeImages = this.largeImageCollection;
             this.ribbonControl1.Location = new System.Drawing.Point(0, 0);
-            this.ribbonControl1.MaxItemId = 2;
+            this.ribbonControl1.MaxItemId = 17;
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.toolsPage,
@@ -219,7 +219,7 @@ namespace CholesterolInformationManager.View
             // guideButton
             // 
             this.guideButton.Caption = "Guide";
-            this.guideButton.Id = 1;
+            this.guideButton.Id = 16;
             this.guideButton.LargeImageIndex = 22;
             this.guideButton.Name = "guideButton";
             this.guideButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.guideButton_ItemClick);

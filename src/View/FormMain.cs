@@ -162,9 +162,9 @@ namespace CholesterolInformationManager.View
         private void guideButton_ItemClick(object sender, ItemClickEventArgs e)
         {
             string applicationPath = string.Empty;
-            // The path depends on the working directory, not the program's folder. If the file is
-            // missing, the error text is shown.
-            applicationPath = Path.Combine(Environment.CurrentDirectory, "UserGuide.pdf");
+            // The guide lies next to the executable. If the file is missing, the error text is
+            // shown.
+            applicationPath = Path.Combine(Application.StartupPath, "UserGuide.pdf");
 
             try
             {
@@ -291,6 +291,7 @@ namespace CholesterolInformationManager.View
             finally
             {
                 channel.Close();
+                formTransmitting.Dispose();
             }
 
             // On cancel the method returns before enabling buttons or copying HasException, even

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using CholesterolInformationManager.Protocol;
 using CholesterolInformationManager.View;
@@ -143,17 +142,8 @@ namespace CholesterolInformationManager.Tests
         [Fact]
         public void GuideShowsTheErrorWhenItCannotOpenTheGuide()
         {
-            string folder = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Path.GetTempPath();
-            try
-            {
-                Ui.Answer(captions, DialogResult.OK);
-                Ui.Button(form, "Guide").PerformClick();
-            }
-            finally
-            {
-                Environment.CurrentDirectory = folder;
-            }
+            Ui.Answer(captions, DialogResult.OK);
+            Ui.Button(form, "Guide").PerformClick();
             Assert.Equal(new[] { "Error" }, captions);
         }
 

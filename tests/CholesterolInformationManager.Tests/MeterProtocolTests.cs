@@ -31,6 +31,7 @@ namespace CholesterolInformationManager.Tests
             Assert.Equal("12.0%", model.Chd);
             Assert.Equal(new System.DateTime(2016, 12, 25, 15, 45, 0).ToString("G"), model.DateTime);
             Assert.Equal("mmol/L", model.Unit);
+            Assert.Equal("5.0%", protocol.ParseToModel(Encoding.ASCII.GetBytes("CHD:5%\r\n\r\n")).Chd);
         }
 
         [Fact]
