@@ -126,9 +126,9 @@ namespace CholesterolInformationManager.Protocol
                 // is dropped whole.
                 if (result)
                 {
-                    byte[] t = null;
-                    queue.TryDequeue(count, ref t);
-                    t = null;
+                    byte[] abandon = null;
+                    queue.TryDequeue(count, ref abandon);
+                    abandon = null;
                 }
                 else
                 {
@@ -395,9 +395,9 @@ namespace CholesterolInformationManager.Protocol
                 formatBuilder.Append(" HH:mm");
             }
 
-            string format2 = formatBuilder.ToString();
+            string pattern = formatBuilder.ToString();
 
-            if (DateTime.TryParseExact(value, format2, meterDateTimeFormatInfo, DateTimeStyles.None, out dest))
+            if (DateTime.TryParseExact(value, pattern, meterDateTimeFormatInfo, DateTimeStyles.None, out dest))
             {
                 // The result is stored in the current culture's general format, not the meter's. A
                 // failed parse leaves DateTime unset.
@@ -478,8 +478,8 @@ namespace CholesterolInformationManager.Protocol
                 return result;
             }
             // Stopping at Count - 4 keeps queue[i + 3] within the buffer.
-            int overhead = queue.Count - 4;
-            for (int i = 0; i <= overhead; i++)
+            int lastIndex = queue.Count - 4;
+            for (int i = 0; i <= lastIndex; i++)
             {
                 if (queue[i] == FIRSTREAR && queue[i + 1] == SECONDREAR && queue[i + 2] == FIRSTREAR && queue[i + 3] == SECONDREAR)
                 {
