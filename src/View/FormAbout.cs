@@ -19,7 +19,7 @@ namespace CholesterolInformationManager.View
         {
             base.OnLoad(e);
             descriptionLabelControl.Text = AssemblyDescription;
-            trademarkLabelControl.Text = AssemblyTrademarkAttribute;
+            trademarkLabelControl.Text = AssemblyTrademark;
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -44,7 +44,7 @@ namespace CholesterolInformationManager.View
             }
         }
 
-        public string AssemblyTrademarkAttribute
+        public string AssemblyTrademark
         {
             get
             {
